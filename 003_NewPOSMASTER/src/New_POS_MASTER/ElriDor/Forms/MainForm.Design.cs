@@ -57,6 +57,7 @@ namespace ElriDor{
 			this.conTxt = new System.Windows.Forms.Label();
 			this.menuPanel = new System.Windows.Forms.Panel();
 			this.trayMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
 			this.trayShow = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 			this.trayFront = new System.Windows.Forms.ToolStripMenuItem();
@@ -665,6 +666,14 @@ namespace ElriDor{
 			this.menuPanel.Name = "menuPanel";
 			this.menuPanel.Size = new System.Drawing.Size(77, 275);
 			this.menuPanel.TabIndex = 19;
+			// 
+			// trayIcon
+			// 
+			this.trayIcon.ContextMenuStrip = this.trayMenuStrip;
+			this.trayIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("trayIcon.Icon")));
+			this.trayIcon.Text = "ElriDor";
+			this.trayIcon.Visible = true;
+			this.trayIcon.DoubleClick += new System.EventHandler(this.trayIcon_DoubleClick);
 			// 
 			// trayMenuStrip
 			// 

@@ -91,6 +91,7 @@ namespace ElriDor{
 
 		private void SetStyle(){
 			try{
+				new Font(dosis, 10, FontStyle.Regular).GetHeight(); //Under Mono, libgdiplus 6.1 cannot measure memory fonts: the controls then keep their fonts
 				conTxt.Font = new Font(dosis, 10, FontStyle.Regular);
 				watchTxt.Font = new Font(dosis, 10, FontStyle.Regular);
 				versionTxt.Font = new Font(dosis, 10, FontStyle.Regular);
