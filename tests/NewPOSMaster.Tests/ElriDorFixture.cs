@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using ElriDor;
+using Microsoft.Win32;
+using WebSocketSharp;
+using Xunit;
+
+namespace NewPOSMaster.Tests{
+	//ElriDor, started once in the test process as Program.Main starts it, with the stand-ins of stubs/ on PATH
+	public class ElriDorFixture : IDisposable{
+		public const int HelpID = 123456789;
+		public static readonly string Ini = Path.Combine(Programs.Folder, "settings.ini");
+		public static readonly string StubsLog = Path.Combine(Programs.Folder, "stubs.log");
+
+		public ElriDorFixture(){
+			File.Copy(Path.Combine(Programs.Root, "003_NewPOSMASTER/src/New_POS_MASTER/ElriDor/settings.ini"), Ini, true);
+			using(RegistryKey teamViewer = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\TeamViewer")){
+				teamViewer.SetValue("ClientID", HelpID);
+			}
+			Environment.SetEnvironmentVariable("PATH", Path.Combine(Programs.Root, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+			Environment.SetEnvironmentVariable("STUBS_LOG", StubsLog);
+
+			Thread ui = new Thread(delegate(){
+				typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
+			ui.Start();
+			Window.WaitFor(() => Program.head?.server != null && Window.Form.IsHandleCreated && Listening());
+		}
+
+		//Disposed on its own thread: from the finalizer, the form would wait for a message loop that has ended
+		public void Dispose(){
+			Window.Form.Invoke((MethodInvoker)Window.Form.Dispose);
+			Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\TeamViewer", false);
+		}
+
+		static bool Listening(){
+			try{
+				new TcpClient("127.0.0.1", int.Parse(Program.head.port)).Close();
+				return true;
+			}catch(SocketException){
+				return false;
+			}
+		}
+
+		public static string Setting(string key){
+			return File.ReadLines(Ini).First(line => line.StartsWith(key + "=")).Substring(key.Length + 1);
+		}
+
+		//What the stand-ins were asked since the last call
+		public static string TakeStubsLog(){
+			string log = File.Exists(StubsLog) ? File.ReadAllText(StubsLog) : "";
+			File.Delete(StubsLog);
+			return log;
+		}
+	}
+
+	[CollectionDefinition("ElriDor")]
+	public class ElriDorCollection : ICollectionFixture<ElriDorFixture>{
+	}
+
+	//The window, driven on its own thread the way its user drives it
+	static class Window{
+		public static MainForm Form{
+			get{ return Program.head.form; }
+		}
+
+		public static T On<T>(Func<T> read){
+			return (T)Form.Invoke(read);
+		}
+
+		public static object Field(string name){
+			return typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+		}
+
+		public static string Text(string control){
+			return On(() => ((Control)Field(control)).Text);
+		}
+
+		public static bool Shows(string control){
+			return On(() => ((Control)Field(control)).Visible);
+		}
+
+		//A click on a button, a menu item or the tray icon, through the handler that the designer joined to it
+		public static void Click(string name, bool wait = true){
+			object target = Field(name);
+			MethodInvoker click = delegate(){
+				if(target is ToolStripItem){
+					((ToolStripItem)target).PerformClick();
+				}else{
+					target.GetType().GetMethod(target is NotifyIcon ? "OnDoubleClick" : "OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[]{ EventArgs.Empty });
+				}
+			};
+			if(wait){
+				Form.Invoke(click);
+			}else{
+				Form.BeginInvoke(click);
+			}
+		}
+
+		public static void Type(string textBox, string text){
+			Form.Invoke((MethodInvoker)delegate(){
+				((Control)Field(textBox)).Text = text;
+			});
+		}
+
+		//The text of the message box that is up, which is then closed
+		public static string TakeMessage(){
+			Form box = null;
+			WaitFor(() => (box = On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null);
+			string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+			box.Invoke((MethodInvoker)box.Close);
+			return text;
+		}
+
+		public static void WaitFor(Func<bool> condition){
+			for(int i = 0; !condition(); i++){
+				if(i == 100){
+					throw new TimeoutException();
+				}
+				Thread.Sleep(100);
+			}
+		}
+	}
+
+	//The web POS: a WebSocket client of ElriDor's server
+	class PosClient : IDisposable{
+		readonly WebSocket socket;
+		readonly BlockingCollection<Reply> replies = new BlockingCollection<Reply>();
+
+		public PosClient(){
+			socket = new WebSocket("ws://localhost:" + Program.head.port);
+			socket.OnMessage += (sender, e) => replies.Add(JsonReply(e.Data));
+			socket.Connect();
+		}
+
+		public void Send(string action, string data = "", string section = "", string key = "", string value = ""){
+			socket.Send("{\"action\":\"" + action + "\",\"data\":\"" + data + "\",\"section\":\"" + section + "\",\"key\":\"" + key + "\",\"value\":\"" + value + "\"}");
+		}
+
+		//The next message of that action; the ones before it are passed over
+		public Reply Expect(string action){
+			Reply reply;
+			while(replies.TryTake(out reply, 10000)){
+				if(reply.action == action){
+					return reply;
+				}
+			}
+			throw new TimeoutException("no " + action);
+		}
+
+		public void Dispose(){
+			socket.Close();
+		}
+
+		static Reply JsonReply(string json){
+			using(MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(json))){
+				return (Reply)new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(Reply)).ReadObject(ms);
+			}
+		}
+	}
+
+	[DataContract]
+	class Reply{
+		[DataMember] public string action;
+		[DataMember] public string data;
+		[DataMember] public string track1;
+		[DataMember] public string track2;
+	}
+}
