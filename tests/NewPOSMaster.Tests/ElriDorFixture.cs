@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using ElriDor;
@@ -33,7 +35,7 @@ namespace NewPOSMaster.Tests{
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
 			ui.Start();
-			Window.WaitFor(() => Program.head?.server != null && Window.Form.IsHandleCreated && Listening());
+			Window.WaitFor(() => Program.head?.server != null && Window.Form.IsHandleCreated && Listening(Program.head.port));
 		}
 
 		//Disposed on its own thread: from the finalizer, the form would wait for a message loop that has ended
@@ -42,9 +44,9 @@ namespace NewPOSMaster.Tests{
 			Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\TeamViewer", false);
 		}
 
-		static bool Listening(){
+		public static bool Listening(string port){
 			try{
-				new TcpClient("127.0.0.1", int.Parse(Program.head.port)).Close();
+				new TcpClient("127.0.0.1", int.Parse(port)).Close();
 				return true;
 			}catch(SocketException){
 				return false;
@@ -112,6 +114,18 @@ namespace NewPOSMaster.Tests{
 			});
 		}
 
+		//Answers the file dialog that is up with that file
+		public static void ChooseFile(string path){
+			Form dialog = null;
+			WaitFor(() => (dialog = On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm"))) != null);
+			Thread.Sleep(1000); //Mono's dialog makes the thumbnails of the folder it shows first: closing it before they are done deadlocks
+			object fileDialog = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic).GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+			dialog.Invoke((MethodInvoker)delegate(){
+				((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).Text = path;
+				((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).PerformClick();
+			});
+		}
+
 		//The text of the message box that is up, which is then closed
 		public static string TakeMessage(){
 			Form box = null;
@@ -121,9 +135,9 @@ namespace NewPOSMaster.Tests{
 			return text;
 		}
 
-		public static void WaitFor(Func<bool> condition){
+		public static void WaitFor(Func<bool> condition, int seconds = 10){
 			for(int i = 0; !condition(); i++){
-				if(i == 100){
+				if(i == seconds * 10){
 					throw new TimeoutException();
 				}
 				Thread.Sleep(100);
@@ -136,8 +150,8 @@ namespace NewPOSMaster.Tests{
 		readonly WebSocket socket;
 		readonly BlockingCollection<Reply> replies = new BlockingCollection<Reply>();
 
-		public PosClient(){
-			socket = new WebSocket("ws://localhost:" + Program.head.port);
+		public PosClient(string port = null){
+			socket = new WebSocket("ws://localhost:" + (port ?? Program.head.port));
 			socket.OnMessage += (sender, e) => replies.Add(JsonReply(e.Data));
 			socket.Connect();
 		}
@@ -146,11 +160,11 @@ namespace NewPOSMaster.Tests{
 			socket.Send("{\"action\":\"" + action + "\",\"data\":\"" + data + "\",\"section\":\"" + section + "\",\"key\":\"" + key + "\",\"value\":\"" + value + "\"}");
 		}
 
-		//The next message of that action; the ones before it are passed over
-		public Reply Expect(string action){
+		//The next message of that action (and data); the ones before it are passed over
+		public Reply Expect(string action, string data = null){
 			Reply reply;
 			while(replies.TryTake(out reply, 10000)){
-				if(reply.action == action){
+				if(reply.action == action && (data == null || reply.data == data)){
 					return reply;
 				}
 			}
@@ -165,6 +179,35 @@ namespace NewPOSMaster.Tests{
 			using(MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(json))){
 				return (Reply)new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(Reply)).ReadObject(ms);
 			}
+		}
+	}
+
+	//ElriDor as a process of its own, from a copy of its build output with a port and settings of its own
+	class ElriDorProcess : IDisposable{
+		public readonly string Folder = Path.Combine(Path.GetTempPath(), "ElriDor-" + Guid.NewGuid().ToString("N"));
+		public readonly string Port = "8190";
+		public readonly Process Process;
+
+		public ElriDorProcess(string autolock = "0"){
+			Directory.CreateDirectory(Folder);
+			foreach(string file in Directory.GetFiles(Path.Combine(Programs.Root, "003_NewPOSMASTER/src/New_POS_MASTER/ElriDor/bin/Debug/net48"))){
+				File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
+			}
+			string settings = File.ReadAllText(ElriDorFixture.Ini);
+			settings = Regex.Replace(settings, "^port=.*$", "port=" + Port, RegexOptions.Multiline);
+			settings = Regex.Replace(settings, "^autolock=.*$", "autolock=" + autolock, RegexOptions.Multiline);
+			File.WriteAllText(Path.Combine(Folder, "settings.ini"), settings);
+
+			Process = Process.Start(new ProcessStartInfo("mono", Path.Combine(Folder, "ElriDor.exe")){ UseShellExecute = false });
+			Window.WaitFor(() => ElriDorFixture.Listening(Port));
+		}
+
+		public void Dispose(){
+			if(!Process.HasExited){
+				Process.Kill();
+			}
+			Process.WaitForExit();
+			Directory.Delete(Folder, true);
 		}
 	}
 

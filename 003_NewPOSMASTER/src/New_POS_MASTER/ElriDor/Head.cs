@@ -46,6 +46,7 @@ namespace ElriDor{
 		int currentPage = 0;
 
 		public Head(){
+			parser.Parser.Configuration.AssigmentSpacer = "";
 			settings = parser.ReadFile(iniPath);
 
 			version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
