@@ -179,6 +179,7 @@ namespace NewPOSMaster.Tests{
 			string accountPictures = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Microsoft", "User Account Pictures");
 			File.WriteAllText(picture, "picture");
 			Directory.CreateDirectory(accountPictures);
+			File.Delete(Path.Combine(accountPictures, "user.png"));
 			ElriDorFixture.TakeStubsLog();
 
 			Window.Click("menuSettingsBtn");
@@ -188,8 +189,7 @@ namespace NewPOSMaster.Tests{
 
 			Window.Click("menuSettings_secondPanel_Default_iconBtn", false);
 			Window.ChooseFile(picture);
-			Window.WaitFor(() => File.Exists(Path.Combine(accountPictures, "user.png")));
-			Assert.Equal("picture", File.ReadAllText(Path.Combine(accountPictures, "user.png")));
+			Window.WaitFor(() => File.Exists(Path.Combine(accountPictures, "user.png")) && File.ReadAllText(Path.Combine(accountPictures, "user.png")) == "picture");
 		}
 
 		//J11
