@@ -20,6 +20,8 @@ namespace NewPOSMaster.Tests{
 		public const int HelpID = 123456789;
 		public static readonly string Ini = Path.Combine(Programs.Folder, "settings.ini");
 		public static readonly string StubsLog = Path.Combine(Programs.Folder, "stubs.log");
+		public static readonly string Swipes = Path.Combine(Programs.Folder, "swipes.txt");
+		public static readonly string Pen = Path.Combine(Programs.Folder, "pen.txt");
 
 		public ElriDorFixture(){
 			File.Copy(Path.Combine(Programs.Root, "003_NewPOSMASTER/src/New_POS_MASTER/ElriDor/settings.ini"), Ini, true);
@@ -28,6 +30,8 @@ namespace NewPOSMaster.Tests{
 			}
 			Environment.SetEnvironmentVariable("PATH", Path.Combine(Programs.Root, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
 			Environment.SetEnvironmentVariable("STUBS_LOG", StubsLog);
+			Environment.SetEnvironmentVariable("MAGTEK_SWIPE_FILE", Swipes);
+			Environment.SetEnvironmentVariable("SIGPLUS_POINTS_FILE", Pen);
 
 			Thread ui = new Thread(delegate(){
 				typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
