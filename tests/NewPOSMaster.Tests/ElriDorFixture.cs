@@ -25,6 +25,7 @@ namespace NewPOSMaster.Tests{
 
 		public ElriDorFixture(){
 			File.Copy(Path.Combine(Programs.Root, "003_NewPOSMASTER/src/New_POS_MASTER/ElriDor/settings.ini"), Ini, true);
+			File.Delete(StubsLog);
 			using(RegistryKey teamViewer = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\TeamViewer")){
 				teamViewer.SetValue("ClientID", HelpID);
 			}
@@ -61,11 +62,15 @@ namespace NewPOSMaster.Tests{
 			return File.ReadLines(Ini).First(line => line.StartsWith(key + "=")).Substring(key.Length + 1);
 		}
 
-		//What the stand-ins were asked since the last call
+		//What the stand-ins were asked since the last call (whole lines: the file is only read, while they append to it)
+		static long stubsLogRead;
+
 		public static string TakeStubsLog(){
-			string log = File.Exists(StubsLog) ? File.ReadAllText(StubsLog) : "";
-			File.Delete(StubsLog);
-			return log;
+			byte[] log = File.Exists(StubsLog) ? File.ReadAllBytes(StubsLog) : new byte[0];
+			long end = Array.LastIndexOf(log, (byte)'\n') + 1;
+			string lines = end > stubsLogRead ? System.Text.Encoding.UTF8.GetString(log, (int)stubsLogRead, (int)(end - stubsLogRead)) : "";
+			stubsLogRead = Math.Max(stubsLogRead, end);
+			return lines;
 		}
 	}
 
