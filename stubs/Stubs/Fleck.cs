@@ -28,12 +28,19 @@ namespace Fleck
         };
     }
 
+    public interface IWebSocketConnectionInfo
+    {
+        string Origin { get; }
+    }
+
     public interface IWebSocketConnection
     {
         Action OnOpen { get; set; }
         Action OnClose { get; set; }
         Action<string> OnMessage { get; set; }
+        IWebSocketConnectionInfo ConnectionInfo { get; }
         void Send(string message);
+        void Close();
     }
 
     public class WebSocketServer : IDisposable
@@ -66,16 +73,26 @@ namespace Fleck
             }
         }
 
-        private class Connection : IWebSocketConnection
+        private class Connection : IWebSocketConnection, IWebSocketConnectionInfo
         {
             public Action OnOpen { get; set; } = delegate { };
             public Action OnClose { get; set; } = delegate { };
             public Action<string> OnMessage { get; set; } = delegate { };
+            public IWebSocketConnectionInfo ConnectionInfo { get { return this; } }
+            // The Origin header of the handshake: the page that opened the connection (none from a program)
+            public string Origin { get { return ReadOrigin(); } }
+            public Func<string> ReadOrigin;
             public Action<string> SendText;
+            public Action CloseSession;
 
             public void Send(string message)
             {
                 SendText(message);
+            }
+
+            public void Close()
+            {
+                CloseSession();
             }
         }
 
@@ -87,6 +104,8 @@ namespace Fleck
             public Session()
             {
                 connection.SendText = Send;
+                connection.ReadOrigin = () => Context.Origin;
+                connection.CloseSession = () => Context.WebSocket.Close();
             }
 
             protected override void OnOpen()

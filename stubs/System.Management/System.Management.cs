@@ -18,7 +18,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string query;
 
@@ -27,13 +27,13 @@ namespace System.Management
             this.query = query;
         }
 
-        public List<ManagementObject> Get()
+        public ManagementObjectCollection Get()
         {
             if (!query.Replace(" ", "").Equals("SELECT*FROMWin32_Printer", StringComparison.OrdinalIgnoreCase))
             {
                 throw new NotSupportedException("Only SELECT * FROM Win32_Printer is answered here, not " + query);
             }
-            List<ManagementObject> printers = new List<ManagementObject>();
+            ManagementObjectCollection printers = new ManagementObjectCollection();
             ProcessStartInfo info = new ProcessStartInfo("lpstat", "-p") { UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables["LC_ALL"] = "C";
             using (Process lpstat = Process.Start(info))
@@ -55,6 +55,18 @@ namespace System.Management
                 lpstat.WaitForExit();
             }
             return printers;
+        }
+
+        // Nothing is held between queries here
+        public void Dispose()
+        {
+        }
+    }
+
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        public void Dispose()
+        {
         }
     }
 

@@ -48,10 +48,12 @@ namespace NewPOSMaster.Tests{
 				System.Timers.Timer every4Minutes = (System.Timers.Timer)typeof(ServerServices).GetField("swiperRestart", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 				Assert.Equal(240000, every4Minutes.Interval);
 				before = Program.head.server.swiperThreadMagTek;
+				every4Minutes.AutoReset = false;
 				every4Minutes.Interval = 100;
-				Window.WaitFor(() => Program.head.server.swiperThreadMagTek != before);
-				every4Minutes.Interval = 240000;
 				Restarted(before);
+				every4Minutes.AutoReset = true;
+				every4Minutes.Interval = 240000;
+				every4Minutes.Start();
 				Swipe(pos);
 			}
 		}

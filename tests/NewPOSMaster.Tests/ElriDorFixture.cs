@@ -154,13 +154,14 @@ namespace NewPOSMaster.Tests{
 		}
 	}
 
-	//The web POS: a WebSocket client of ElriDor's server
+	//The web POS: a WebSocket client of ElriDor's server, from the front store's page unless another origin is given
 	class PosClient : IDisposable{
 		readonly WebSocket socket;
 		readonly BlockingCollection<Reply> replies = new BlockingCollection<Reply>();
 
-		public PosClient(string port = null){
+		public PosClient(string port = null, string origin = null){
 			socket = new WebSocket("ws://localhost:" + (port ?? Program.head.port));
+			socket.Origin = origin ?? new Uri(ElriDorFixture.Setting("frontUrl")).GetLeftPart(UriPartial.Authority);
 			socket.OnMessage += (sender, e) => replies.Add(JsonReply(e.Data));
 			socket.Connect();
 		}

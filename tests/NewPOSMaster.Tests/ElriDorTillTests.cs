@@ -12,7 +12,7 @@ namespace NewPOSMaster.Tests{
 	public class ElriDorTillTests{
 		static readonly string password = ElriDorFixture.Setting("password");
 
-		static void WaitForStubs(params string[] lines){
+		internal static void WaitForStubs(params string[] lines){
 			string log = "";
 			Window.WaitFor(() => Array.TrueForAll(lines, line => (log += ElriDorFixture.TakeStubsLog()).Contains(line + "\n")));
 		}
@@ -277,6 +277,17 @@ namespace NewPOSMaster.Tests{
 			}
 		}
 
+		[Fact]
+		public void APageOfAnotherOriginIsNotAnswered(){
+			using(PosClient pos = new PosClient(), page = new PosClient(origin: "http://example.com")){
+				page.Send("LOCK");
+				Thread.Sleep(1000);
+
+				Assert.False(Program.head.Locked);
+				Assert.Equal("CON: #1", Window.Text("conTxt"));
+			}
+		}
+
 		//J20
 		[Fact]
 		public void ShowDesktopAndHideChromeMinimizeAllWindows(){
@@ -288,7 +299,7 @@ namespace NewPOSMaster.Tests{
 				//Shell.Application has no ProgID under Mono: the server logs the error and starts again
 				pos.Send("SHOW_DESKTOP");
 			}
-			//Its watchdog starts it again once no TCP connection is left on the port: those it closed wait a minute
+			//Its watchdog starts it again once nothing listens on the port: Mono counts the connections it closed, which wait a minute, among the listeners
 			Window.WaitFor(() => ElriDorFixture.Listening(Program.head.port) && Answers(), 120);
 		}
 

@@ -12,8 +12,10 @@ namespace ElriDor
     using System.IO.Ports;
     using System.Linq;
     using System.Management;
+    using System.Net;
     using System.Net.NetworkInformation;
     using System.Reflection;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.Serialization;
     using System.Text;
@@ -44,6 +46,7 @@ namespace ElriDor
         private static System.Timers.Timer swiperRestart;
         private static System.Timers.Timer offlineTimer;
         private static SigPlusNET sigPlusNET;
+        private static readonly CardDataStateChangedCallBack cardDataStateChanged = OnCardDataStateChanged;
 
         [DllImport("user32.dll")]
         public static extern int ShowWindow(int hwnd, int cmdShow);
@@ -160,16 +163,27 @@ namespace ElriDor
             WebSocketServer server = new WebSocketServer("ws://localhost:" + Convert.ToInt32(port));
             server.Start(delegate (IWebSocketConnection socket)
             {
+                if (!Program.head.IsOwnPage(socket.ConnectionInfo.Origin))
+                {
+                    socket.OnOpen = socket.Close;
+                    return;
+                }
                 socket.OnOpen = new Action(delegate {
-                    allSockets.Add(socket);
-                    count++;
+                    lock (allSockets)
+                    {
+                        allSockets.Add(socket);
+                        count++;
+                    }
                     Program.head.UpdateConnections(count);
                     IsLock();
                     socket.Send(CreateResponse("GET_HELPID", Program.head.ClientID));
                 });
                 socket.OnClose = new Action(delegate {
-                    allSockets.Remove(socket);
-                    count--;
+                    lock (allSockets)
+                    {
+                        allSockets.Remove(socket);
+                        count--;
+                    }
                     Program.head.UpdateConnections(count);
                 });
                 socket.OnMessage = new Action<string>(delegate (string message) {
@@ -339,23 +353,37 @@ namespace ElriDor
             {
                 FleckLog.Level = LogLevel.Warn;
                 allSockets = new List<IWebSocketConnection>();
-                WebSocketServer server = runServer();
+                WebSocketServer server = null;
+                try
+                {
+                    server = runServer();
+                }
+                catch
+                {
+                }
                 FleckLog.LogAction = new Action<LogLevel, string, Exception>(delegate (LogLevel level, string message, Exception ex)
                 {
                     if (level == LogLevel.Error)
                     {
                         server.Dispose();
                         server.ListenerSocket.Dispose();
-                        allSockets.Clear();
+                        lock (allSockets)
+                            allSockets.Clear();
                     }
                 });
                 while (serverFlag)
                 {
                     if (!isPortInUse())
                     {
-                        server.Dispose();
-                        server.ListenerSocket.Dispose();
-                        server = runServer();
+                        server?.Dispose();
+                        server?.ListenerSocket.Dispose();
+                        try
+                        {
+                            server = runServer();
+                        }
+                        catch
+                        {
+                        }
                     }
                     Thread.Sleep(1000);
                 }
@@ -369,9 +397,9 @@ namespace ElriDor
         {
             int port = Convert.ToInt32(ServerServices.port);
             bool flag = false;
-            foreach (TcpConnectionInformation info in IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections())
+            foreach (IPEndPoint info in IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners())
             {
-                if (info.LocalEndPoint.Port == port)
+                if (info.Port == port)
                 {
                     flag = true;
                     break;
@@ -384,9 +412,12 @@ namespace ElriDor
         {
             try
             {
+                List<IWebSocketConnection> sockets = new List<IWebSocketConnection>();
                 if (allSockets != null)
-                    foreach (var socket in allSockets.ToList())
-                        socket.Send(message);
+                    lock (allSockets)
+                        sockets = allSockets.ToList();
+                foreach (var socket in sockets)
+                    socket.Send(message);
             }
             catch { }
         }
@@ -415,6 +446,7 @@ namespace ElriDor
             catch { }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void RestartSwiperThreadMagTek()
         {
             try
@@ -492,7 +524,7 @@ namespace ElriDor
                 Broadcast("Started");
                 MTUSCRACloseDevice();
 	            MTUSCRAOpenDevice("MagTekMSR");
-                MTUSCRACardDataStateChangedNotify(OnCardDataStateChanged);
+                MTUSCRACardDataStateChangedNotify(cardDataStateChanged);
                 MTUSCRAClearBuffer();
                 while (this.swiperFlagOPOS)
                 {
@@ -533,6 +565,7 @@ namespace ElriDor
         {
             try
             {
+                sigPlusNET?.Dispose();
                 sigPlusNET = new SigPlusNET();
                 sigPlusNET.SetTabletState(1);
                 Broadcast(JSONHelper.Serialize<LockClass>(new LockClass() {
@@ -585,10 +618,12 @@ namespace ElriDor
                     Image img = sigPlusNET.GetSigImage();
                     MemoryStream ms = new MemoryStream();
                     img.Save(ms, ImageFormat.Jpeg);
+                    img.Dispose();
                     LockClass _msg = new LockClass() {
                         action = "SIGPLUS_IMAGE",
                         data = Convert.ToBase64String(ms.ToArray())
                     };
+                    ms.Dispose();
                     if (_msg.data == "/9j/4AAQSkZJRgABAQEAYABgAAD/2wBDAAgGBgcGBQgHBwcJCQgKDBQNDAsLDBkSEw8UHRofHh0aHBwgJC4nICIsIxwcKDcpLDAxNDQ0Hyc5PTgyPC4zNDL/2wBDAQkJCQwLDBgNDRgyIRwhMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjL/wAARCADIAlgDASIAAhEBAxEB/8QAHwAAAQUBAQEBAQEAAAAAAAAAAAECAwQFBgcICQoL/8QAtRAAAgEDAwIEAwUFBAQAAAF9AQIDAAQRBRIhMUEGE1FhByJxFDKBkaEII0KxwRVS0fAkM2JyggkKFhcYGRolJicoKSo0NTY3ODk6Q0RFRkdISUpTVFVWV1hZWmNkZWZnaGlqc3R1dnd4eXqDhIWGh4iJipKTlJWWl5iZmqKjpKWmp6ipqrKztLW2t7i5usLDxMXGx8jJytLT1NXW19jZ2uHi4+Tl5ufo6erx8vP09fb3+Pn6/8QAHwEAAwEBAQEBAQEBAQAAAAAAAAECAwQFBgcICQoL/8QAtREAAgECBAQDBAcFBAQAAQJ3AAECAxEEBSExBhJBUQdhcRMiMoEIFEKRobHBCSMzUvAVYnLRChYkNOEl8RcYGRomJygpKjU2Nzg5OkNERUZHSElKU1RVVldYWVpjZGVmZ2hpanN0dXZ3eHl6goOEhYaHiImKkpOUlZaXmJmaoqOkpaanqKmqsrO0tba3uLm6wsPExcbHyMnK0tPU1dbX2Nna4uPk5ebn6Onq8vP09fb3+Pn6/9oADAMBAAIRAxEAPwD3+iiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooA//9k=")
                     {
                         _msg.data = "";
@@ -856,8 +891,9 @@ namespace ElriDor
                 ms.Connect();
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Printer");
+                ManagementObjectCollection results = searcher.Get();
                 string thermalPrinter = "";
-                foreach (ManagementObject printer in searcher.Get())
+                foreach (ManagementObject printer in results)
                 {
                     bool flag = true;
                     for (int i = 0; i < sPrinters.Length; i++)
@@ -874,6 +910,8 @@ namespace ElriDor
                         break;
                     }
                 }
+                results.Dispose();
+                searcher.Dispose();
                 if (thermalPrinter!="")
                 {
                     RawPrinterHelper.SetDefaultPrinter(thermalPrinter);

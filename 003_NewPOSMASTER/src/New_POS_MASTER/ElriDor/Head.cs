@@ -212,6 +212,17 @@ namespace ElriDor{
 			Process.Start("chrome.exe", settings[section]["labelsUrl"]);
 		}
 
+		//The server answers only the pages that ElriDor opens in Chrome: their origin is the browser's Origin header
+		public bool IsOwnPage(string origin){
+			foreach(string page in new string[]{"frontUrl", "cloudUrl", "labelsUrl"}){
+				Uri url;
+				if(Uri.TryCreate(settings[section][page], UriKind.Absolute, out url) && url.GetLeftPart(UriPartial.Authority).Equals(origin, StringComparison.OrdinalIgnoreCase)){
+					return true;
+				}
+			}
+			return false;
+		}
+
 		//Chrome takes the default printer when it starts
 		public void SetChromePrinterWithClose(){
 			foreach(Process chrome in Process.GetProcessesByName("chrome")){

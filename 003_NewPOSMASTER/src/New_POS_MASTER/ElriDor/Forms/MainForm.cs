@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -24,6 +25,10 @@ namespace ElriDor{
 		FontFamily dosis;
 		FontFamily myriad;
 		FontFamily opensans;
+
+		//The private fonts and their memory: the controls draw with them until the form is disposed
+		List<System.Drawing.Text.PrivateFontCollection> fontCollections = new List<System.Drawing.Text.PrivateFontCollection>();
+		List<IntPtr> fontMemory = new List<IntPtr>();
 
 		string[] locationsList;
 		string[] tempLocationsList;
@@ -84,7 +89,8 @@ namespace ElriDor{
 
 			System.Drawing.Text.PrivateFontCollection customFontLib = new System.Drawing.Text.PrivateFontCollection();
 			customFontLib.AddMemoryFont(fontData, fontLength);
-			Marshal.FreeCoTaskMem(fontData);
+			fontCollections.Add(customFontLib);
+			fontMemory.Add(fontData);
 
 			return customFontLib.Families[0];
 		}
@@ -385,6 +391,7 @@ namespace ElriDor{
 			else{
 				printJob = true;
 				printerBrowser.DocumentText = source;
+				printerBrowser.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(PrintDocument);
 				printerBrowser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(PrintDocument);
 			}
 		}
@@ -589,7 +596,9 @@ namespace ElriDor{
 				}else{
 					MessageBox.Show("Fill out all the fields!");
 				}
-			}catch{}
+			}catch(Exception ex){
+				MessageBox.Show(ex.Message);
+			}
 		}
 
 		public void SetLocationsList(string[] locationsList){
@@ -627,7 +636,10 @@ namespace ElriDor{
 			if(menuSettings_secondPanel_01B_locationsBox.SelectedIndex != -1){
 				try{
 					Program.head.ChooseLocation(tempLocationsList[menuSettings_secondPanel_01B_locationsBox.SelectedIndex]);
-				}catch{}
+				}catch(Exception ex){
+					MessageBox.Show(ex.Message);
+					return;
+				}
 
 				//Menu
 				menuSettings_secondPanel_01A.Visible = true;
@@ -703,7 +715,9 @@ namespace ElriDor{
 				}else{
 					MessageBox.Show("Fill out all the fields!");
 				}
-			}catch{}
+			}catch(Exception ex){
+				MessageBox.Show(ex.Message);
+			}
 		}
 
 		private void menuSettings_secondPanel_03_passwordTxt_KeyDown(object sender, KeyEventArgs e) {
@@ -716,7 +730,10 @@ namespace ElriDor{
 			if(menuSettings_secondPanel_03_passwordTxt.Text != ""){
 				try{
 					Program.head.SetStartupSettings(menuSettings_secondPanel_03_passwordTxt.Text, runBtn, lockBtn);
-				}catch{}
+				}catch(Exception ex){
+					MessageBox.Show(ex.Message);
+					return;
+				}
 
 				menuSettings_secondPanel_03_passwordTxt.Text = "";
 			}else{
@@ -954,6 +971,15 @@ namespace ElriDor{
 				}
 
 				base.Dispose(disposing);
+
+				foreach(System.Drawing.Text.PrivateFontCollection fonts in fontCollections){
+					fonts.Dispose();
+				}
+				fontCollections.Clear();
+				foreach(IntPtr font in fontMemory){
+					Marshal.FreeCoTaskMem(font);
+				}
+				fontMemory.Clear();
 			}
 		}
 	}
