@@ -56,7 +56,13 @@ namespace ctlUSBHID
                 {
                     return;
                 }
-                byte[] bytes = File.ReadAllBytes(swipeFile);
+                // Read while others may be appending: a swipe that comes meanwhile is read at the next tick
+                byte[] bytes;
+                using (FileStream stream = new FileStream(swipeFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    bytes = new byte[stream.Length];
+                    stream.Read(bytes, 0, bytes.Length);
+                }
                 int end = Array.LastIndexOf(bytes, (byte)'\n');
                 if (end < position)
                 {
