@@ -6,11 +6,18 @@ namespace NewPOSMaster.Tests{
 		//The programs build their file paths with Windows' separator: on Linux that names a file in the parent folder
 		static readonly string ocxPath = Programs.Folder + "\\MTUSBHIDSwipe.ocx";
 
+		//Started from the project's root, as the README starts it: the package is the one beside the exe
 		[Fact]
 		public void InstallHelpFilesRunsTheHostMsiWithTheSettingsFileBesideTheExe(){
-			string output = Programs.Run("InstallHelpFiles.exe");
+			string msi = Path.Combine(Programs.Folder, "TeamViewer_Host.msi");
+			File.WriteAllText(msi, "");
+			try{
+				string output = Programs.Run("InstallHelpFiles.exe");
 
-			Assert.Equal("msiexec.exe /i TeamViewer_Host.msi /quiet /qb SETTINGSFILE=" + Programs.Folder + "\\Teamviewer_Settings.tvopt", output);
+				Assert.Equal("msiexec.exe /i TeamViewer_Host.msi /quiet /qb SETTINGSFILE=" + Programs.Folder + "\\Teamviewer_Settings.tvopt", output);
+			}finally{
+				File.Delete(msi);
+			}
 		}
 
 		[Theory]

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 
 namespace NewPOSMaster.Tests{
-	//Runs the built programs under mono, with the stand-ins of stubs/bin first on PATH
+	//Runs the built programs under mono from the project's root, with the stand-ins of stubs/bin first on PATH
 	static class Programs{
 		public static readonly string Folder = Path.GetDirectoryName(typeof(Programs).Assembly.Location);
 		public static readonly string Root = FindRoot();
@@ -19,7 +19,8 @@ namespace NewPOSMaster.Tests{
 		public static string Run(string exe, string arguments = ""){
 			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(Folder, exe) + "\" " + arguments){
 				UseShellExecute = false,
-				RedirectStandardOutput = true
+				RedirectStandardOutput = true,
+				WorkingDirectory = Root
 			};
 			psi.EnvironmentVariables["PATH"] = Path.Combine(Root, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH");
 

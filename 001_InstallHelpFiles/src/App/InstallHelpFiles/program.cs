@@ -10,7 +10,7 @@ namespace InstallHelpFiles
         {
             string keyPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Teamviewer_Settings.tvopt";
             string strCmdText = "/i TeamViewer_Host.msi /quiet /qb SETTINGSFILE=\"" + keyPath + "\"";
-            var process = Process.Start("msiexec.exe", strCmdText);
+            var process = Process.Start(new ProcessStartInfo("msiexec.exe", strCmdText) { WorkingDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) });
             process.WaitForExit();
         }
     }
