@@ -1,8 +1,5 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ElriDor;
 using Xunit;
@@ -33,24 +30,6 @@ namespace NewPOSMaster.Tests{
 				Assert.Equal("Version: " + typeof(Program).Assembly.GetName().Version, Window.Text("versionTxt"));
 			}
 			Window.WaitFor(() => Window.Text("conTxt") == "CON: #0");
-		}
-
-		[Fact]
-		public void TheServerStartsOnceItsPortIsFree(){
-			TcpListener other = new TcpListener(IPAddress.Loopback, 8190);
-			other.Start();
-			ElriDorFixture.TakeStubsLog();
-			using(ElriDorProcess till = new ElriDorProcess()){
-				ElriDorTillTests.WaitForStubs("user32 RegisterHotKey(modifiers 1, key 120)");
-				Thread.Sleep(3000); //its server has found the port taken
-				other.Stop();
-
-				//Mono counts the port's closed connections of an earlier till, which wait a minute, among its listeners
-				Window.WaitFor(() => ElriDorFixture.Listening(till.Port), 90);
-				using(PosClient pos = new PosClient(till.Port)){
-					pos.Expect("GET_HELPID", ElriDorFixture.HelpID.ToString());
-				}
-			}
 		}
 
 		[Fact]

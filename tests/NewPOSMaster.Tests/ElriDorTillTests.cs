@@ -12,7 +12,7 @@ namespace NewPOSMaster.Tests{
 	public class ElriDorTillTests{
 		static readonly string password = ElriDorFixture.Setting("password");
 
-		internal static void WaitForStubs(params string[] lines){
+		static void WaitForStubs(params string[] lines){
 			string log = "";
 			Window.WaitFor(() => Array.TrueForAll(lines, line => (log += ElriDorFixture.TakeStubsLog()).Contains(line + "\n")));
 		}
