@@ -24,7 +24,7 @@ namespace NewPOSMaster.Tests{
 		public static readonly string Pen = Path.Combine(Programs.Folder, "pen.txt");
 
 		public ElriDorFixture(){
-			File.Copy(Path.Combine(Programs.Root, "003_NewPOSMASTER/src/New_POS_MASTER/ElriDor/settings.ini"), Ini, true);
+			File.Copy(Path.Combine(Programs.Root, "src/ElriDor/settings.ini"), Ini, true);
 			File.Delete(StubsLog);
 			using(RegistryKey teamViewer = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\TeamViewer")){
 				teamViewer.SetValue("ClientID", HelpID);
@@ -200,7 +200,7 @@ namespace NewPOSMaster.Tests{
 
 		public ElriDorProcess(string autolock = "0"){
 			Directory.CreateDirectory(Folder);
-			foreach(string file in Directory.GetFiles(Path.Combine(Programs.Root, "003_NewPOSMASTER/src/New_POS_MASTER/ElriDor/bin/Debug/net48"))){
+			foreach(string file in Directory.GetFiles(Path.Combine(Programs.Root, "src/ElriDor/bin/Debug/net48"))){
 				File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
 			}
 			string settings = File.ReadAllText(ElriDorFixture.Ini);
