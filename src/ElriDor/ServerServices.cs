@@ -80,39 +80,39 @@ namespace ElriDor
             public string m_szCardData;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 768)]
             public string m_szCardDataMasked;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szTrack1Data;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szTrack2Data;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szTrack3Data;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szTrack1DataMasked;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szTrack2DataMasked;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szTrack3DataMasked;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szMagnePrintData;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szCardEncodeType;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szMagnePrintStatus;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szDUKPTSessionID;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szDeviceSerialNumber;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szDUKPTKSN;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szFirstName;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szLastName;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szPAN;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szMonth;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = DEF_MSR_DATA_LEN)]
             public string m_szYear;
             public uint m_dwReaderID;
             public uint m_dwMagnePrintLength;
@@ -150,10 +150,10 @@ namespace ElriDor
             this.swiperThreadMagTek.IsBackground = true;
             this.swiperThreadMagTek.Start();
             aliveTimer = new System.Timers.Timer(180000);
-            aliveTimer.Elapsed += new System.Timers.ElapsedEventHandler(aliveTimer_Elapsed);
+            aliveTimer.Elapsed += aliveTimer_Elapsed;
             aliveTimer.Enabled = true;
             swiperRestart = new System.Timers.Timer(240000);
-            swiperRestart.Elapsed += new System.Timers.ElapsedEventHandler(swiperRestart_Elapsed);
+            swiperRestart.Elapsed += swiperRestart_Elapsed;
             swiperRestart.Enabled = true;
         }
 
@@ -168,7 +168,7 @@ namespace ElriDor
                     socket.OnOpen = socket.Close;
                     return;
                 }
-                socket.OnOpen = new Action(delegate {
+                socket.OnOpen = delegate {
                     lock (allSockets)
                     {
                         allSockets.Add(socket);
@@ -177,20 +177,18 @@ namespace ElriDor
                     Program.head.UpdateConnections(count);
                     IsLock();
                     socket.Send(CreateResponse("GET_HELPID", Program.head.ClientID));
-                });
-                socket.OnClose = new Action(delegate {
+                };
+                socket.OnClose = delegate {
                     lock (allSockets)
                     {
                         allSockets.Remove(socket);
                         count--;
                     }
                     Program.head.UpdateConnections(count);
-                });
-                socket.OnMessage = new Action<string>(delegate (string message) {
-                    actionClass _actionClass = new actionClass();
-                    _actionClass = JSONHelper.Deserialize<actionClass>(message);
-                    string action = _actionClass.action;
-                    switch (action)
+                };
+                socket.OnMessage = delegate (string message) {
+                    actionClass request = JSONHelper.Deserialize<actionClass>(message);
+                    switch (request.action)
                     {
                         case "SHOW_DESKTOP":
                             {
@@ -203,43 +201,41 @@ namespace ElriDor
                             Program.head.form.PopUpForm();
                             break;
                         case "GET_HELPID":
-                            socket.Send(CreateResponse(_actionClass.action, Program.head.ClientID));
+                            socket.Send(CreateResponse(request.action, Program.head.ClientID));
                             break;
                         case "GET_DEFAULT_PRINTER":
                             {
-                                string data = GetDefaultPrinter();
-                                socket.Send(CreateResponse(_actionClass.action, data));
+                                socket.Send(CreateResponse(request.action, GetDefaultPrinter()));
                                 break;
                             }
                         case "AUTO_PRINT_MODE":
                             {
-                                Program.head.AutoSupressPrintDialog = _actionClass.data != "0";
+                                Program.head.AutoSupressPrintDialog = request.data != "0";
                                 break;
                             }
                         case "PRINTERS_LIST":
                             {
-                                string _str2 = listAllPrinters();
-                                socket.Send(CreateResponse(_actionClass.action, _str2));
+                                socket.Send(CreateResponse(request.action, listAllPrinters()));
                                 break;
                             }
                         case "SET_DEFAULT_PRINTER":
                             {
-                                Program.head.setDefaultPrinter(_actionClass.data);
+                                Program.head.setDefaultPrinter(request.data);
                                 break;
                             }
                         case "PRINT_RECEIPT":
                             {
-                                Print(_actionClass.data);
+                                Print(request.data);
                                 break;
                             }
 
                         case "SHOW_WINDOWS_PRINTERS":
                             Process process = new Process();
-                            ProcessStartInfo info0 = new ProcessStartInfo("cmd", "/C control printers")
+                            ProcessStartInfo info = new ProcessStartInfo("cmd", "/C control printers")
                             {
                                 WindowStyle = ProcessWindowStyle.Hidden
                             };
-                            process.StartInfo = info0;
+                            process.StartInfo = info;
                             process.Start();
                             break;
                         case "HIDE_CHROME":
@@ -247,24 +243,23 @@ namespace ElriDor
                             break;
                         case "OPEN_CASH_REGISTER":
                             {
-                                string _str4 = GetDefaultPrinter();
-                                string str5 = "";
-                                if (_actionClass.data != "")
-                                    str5 = _actionClass.data;
+                                string defaultPrinter = GetDefaultPrinter();
+                                string drawerCodes = "";
+                                if (request.data != "")
+                                    drawerCodes = request.data;
                                 else
-                                    str5 = Program.head.cashDrawer;
-                                string[] separator = str5.Split(',');
-                                byte[] codes = new byte[separator.Length];
+                                    drawerCodes = Program.head.cashDrawer;
+                                string[] codeTexts = drawerCodes.Split(',');
+                                byte[] codes = new byte[codeTexts.Length];
 
-                                for (int i = 0; i < separator.Length; i++) {
-                                    codes[i] = Convert.ToByte(separator[i].Trim());
+                                for (int i = 0; i < codeTexts.Length; i++) {
+                                    codes[i] = Convert.ToByte(codeTexts[i].Trim());
                                 }
 
-                                int length = separator.Length;
-                                IntPtr pUnmanagedBytes = new IntPtr(0);
-                                pUnmanagedBytes = Marshal.AllocCoTaskMem(length);
+                                int length = codeTexts.Length;
+                                IntPtr pUnmanagedBytes = Marshal.AllocCoTaskMem(length);
                                 Marshal.Copy(codes, 0, pUnmanagedBytes, length);
-                                RawPrinterHelper.SendBytesToPrinter(_str4, pUnmanagedBytes, length);
+                                RawPrinterHelper.SendBytesToPrinter(defaultPrinter, pUnmanagedBytes, length);
                                 Marshal.FreeCoTaskMem(pUnmanagedBytes);
                                 break;
                             }
@@ -291,7 +286,7 @@ namespace ElriDor
                             sigPlusSend();
                             break;
                         case "CHANGE_INI":
-                            Program.head.WriteToini(_actionClass.section, _actionClass.key, _actionClass.value);
+                            Program.head.WriteToini(request.section, request.key, request.value);
                             break;
                         case "OPEN_FRONT":
                             Program.head.OpenFrontStore();
@@ -334,17 +329,17 @@ namespace ElriDor
                         default:
                             break;
                     }
-                });
+                };
             });
             return server;
         }
 
         public static string CreateResponse(string action, string data)
         {
-            LockClass _class = new LockClass();
-            _class.action = action;
-            _class.data = data;
-            return JSONHelper.Serialize<LockClass>(_class);
+            LockClass response = new LockClass();
+            response.action = action;
+            response.data = data;
+            return JSONHelper.Serialize<LockClass>(response);
         }
 
         private void ServerMain()
@@ -361,7 +356,7 @@ namespace ElriDor
                 catch
                 {
                 }
-                FleckLog.LogAction = new Action<LogLevel, string, Exception>(delegate (LogLevel level, string message, Exception ex)
+                FleckLog.LogAction = delegate (LogLevel level, string message, Exception ex)
                 {
                     if (level == LogLevel.Error)
                     {
@@ -370,7 +365,7 @@ namespace ElriDor
                         lock (allSockets)
                             allSockets.Clear();
                     }
-                });
+                };
                 while (serverFlag)
                 {
                     if (!isPortInUse())
@@ -396,16 +391,16 @@ namespace ElriDor
         private bool isPortInUse()
         {
             int port = Convert.ToInt32(ServerServices.port);
-            bool flag = false;
-            foreach (IPEndPoint info in IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners())
+            bool inUse = false;
+            foreach (IPEndPoint listener in IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners())
             {
-                if (info.Port == port)
+                if (listener.Port == port)
                 {
-                    flag = true;
+                    inUse = true;
                     break;
                 }
             }
-            return flag;
+            return inUse;
         }
 
         public static void Broadcast(string message)
@@ -468,18 +463,18 @@ namespace ElriDor
             try
             {
                 short trackNumber = 1;
-                string track = magTek.GetTrack(ref trackNumber);
+                string track1 = magTek.GetTrack(ref trackNumber);
                 trackNumber = 2;
-                string str2 = magTek.GetTrack(ref trackNumber);
-                if ((track != "") || (str2 != ""))
+                string track2 = magTek.GetTrack(ref trackNumber);
+                if ((track1 != "") || (track2 != ""))
                 {
-                    if ((track != null) && (str2 != null))
+                    if ((track1 != null) && (track2 != null))
                     {
                         Broadcast(JSONHelper.Serialize<swipedata>(new swipedata()
                         {
                             action = "cardswipe",
-                            track1 = track,
-                            track2 = str2
+                            track1 = track1,
+                            track2 = track2
                         }));
                         magTek.ClearBuffer();
                     }
@@ -537,11 +532,11 @@ namespace ElriDor
             catch { }
         }
 
-        private static void OnCardDataStateChanged(uint dd)
+        private static void OnCardDataStateChanged(uint dataState)
         {
             try
             {
-                if (dd == 1)
+                if (dataState == 1)
                 {
                     MTUSCRAGetCardData(ref cardData);
                     if ((cardData.m_szTrack1Data != "") || (cardData.m_szTrack2Data != ""))
@@ -619,16 +614,16 @@ namespace ElriDor
                     MemoryStream ms = new MemoryStream();
                     img.Save(ms, ImageFormat.Jpeg);
                     img.Dispose();
-                    LockClass _msg = new LockClass() {
+                    LockClass response = new LockClass() {
                         action = "SIGPLUS_IMAGE",
                         data = Convert.ToBase64String(ms.ToArray())
                     };
                     ms.Dispose();
-                    if (_msg.data == "/9j/4AAQSkZJRgABAQEAYABgAAD/2wBDAAgGBgcGBQgHBwcJCQgKDBQNDAsLDBkSEw8UHRofHh0aHBwgJC4nICIsIxwcKDcpLDAxNDQ0Hyc5PTgyPC4zNDL/2wBDAQkJCQwLDBgNDRgyIRwhMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjL/wAARCADIAlgDASIAAhEBAxEB/8QAHwAAAQUBAQEBAQEAAAAAAAAAAAECAwQFBgcICQoL/8QAtRAAAgEDAwIEAwUFBAQAAAF9AQIDAAQRBRIhMUEGE1FhByJxFDKBkaEII0KxwRVS0fAkM2JyggkKFhcYGRolJicoKSo0NTY3ODk6Q0RFRkdISUpTVFVWV1hZWmNkZWZnaGlqc3R1dnd4eXqDhIWGh4iJipKTlJWWl5iZmqKjpKWmp6ipqrKztLW2t7i5usLDxMXGx8jJytLT1NXW19jZ2uHi4+Tl5ufo6erx8vP09fb3+Pn6/8QAHwEAAwEBAQEBAQEBAQAAAAAAAAECAwQFBgcICQoL/8QAtREAAgECBAQDBAcFBAQAAQJ3AAECAxEEBSExBhJBUQdhcRMiMoEIFEKRobHBCSMzUvAVYnLRChYkNOEl8RcYGRomJygpKjU2Nzg5OkNERUZHSElKU1RVVldYWVpjZGVmZ2hpanN0dXZ3eHl6goOEhYaHiImKkpOUlZaXmJmaoqOkpaanqKmqsrO0tba3uLm6wsPExcbHyMnK0tPU1dbX2Nna4uPk5ebn6Onq8vP09fb3+Pn6/9oADAMBAAIRAxEAPwD3+iiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooA//9k=")
+                    if (response.data == "/9j/4AAQSkZJRgABAQEAYABgAAD/2wBDAAgGBgcGBQgHBwcJCQgKDBQNDAsLDBkSEw8UHRofHh0aHBwgJC4nICIsIxwcKDcpLDAxNDQ0Hyc5PTgyPC4zNDL/2wBDAQkJCQwLDBgNDRgyIRwhMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjIyMjL/wAARCADIAlgDASIAAhEBAxEB/8QAHwAAAQUBAQEBAQEAAAAAAAAAAAECAwQFBgcICQoL/8QAtRAAAgEDAwIEAwUFBAQAAAF9AQIDAAQRBRIhMUEGE1FhByJxFDKBkaEII0KxwRVS0fAkM2JyggkKFhcYGRolJicoKSo0NTY3ODk6Q0RFRkdISUpTVFVWV1hZWmNkZWZnaGlqc3R1dnd4eXqDhIWGh4iJipKTlJWWl5iZmqKjpKWmp6ipqrKztLW2t7i5usLDxMXGx8jJytLT1NXW19jZ2uHi4+Tl5ufo6erx8vP09fb3+Pn6/8QAHwEAAwEBAQEBAQEBAQAAAAAAAAECAwQFBgcICQoL/8QAtREAAgECBAQDBAcFBAQAAQJ3AAECAxEEBSExBhJBUQdhcRMiMoEIFEKRobHBCSMzUvAVYnLRChYkNOEl8RcYGRomJygpKjU2Nzg5OkNERUZHSElKU1RVVldYWVpjZGVmZ2hpanN0dXZ3eHl6goOEhYaHiImKkpOUlZaXmJmaoqOkpaanqKmqsrO0tba3uLm6wsPExcbHyMnK0tPU1dbX2Nna4uPk5ebn6Onq8vP09fb3+Pn6/9oADAMBAAIRAxEAPwD3+iiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooAKKKKACiiigAooooA//9k=")
                     {
-                        _msg.data = "";
+                        response.data = "";
                     }
-                    Broadcast(JSONHelper.Serialize<LockClass>(_msg));
+                    Broadcast(JSONHelper.Serialize<LockClass>(response));
                     sigPlusNET.SetJustifyMode(0);
                     sigPlusNET.ClearTablet();
                     sigPlusNET.Dispose();
@@ -663,24 +658,24 @@ namespace ElriDor
                 {
                     codes[i] = Convert.ToByte(_cashDrawer[i].Trim());
                 }
-                ManagementScope ms = new ManagementScope(@"\root\cimv2");
-                ms.Connect();
+                ManagementScope scope = new ManagementScope(@"\root\cimv2");
+                scope.Connect();
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Printer");
                 string thermalPrinter="";
                 foreach (ManagementObject printer in searcher.Get())
                 {
-                    bool flag = true;
+                    bool notFound = true;
                     for (int i = 0; i < sPrinters.Length; i++)
                     {
                         if ((printer["Name"].ToString().IndexOf(sPrinters[i], 0, StringComparison.CurrentCultureIgnoreCase)!=-1) && (printer["WorkOffline"].ToString().ToLower().Equals("false")))
                         {
                             thermalPrinter = printer["Name"].ToString();
-                            flag = false;
+                            notFound = false;
                             break;
                         }
                     }
-                    if (flag==false)
+                    if (notFound == false)
                     {
                         break;
                     }
@@ -699,24 +694,24 @@ namespace ElriDor
                 {
                     sPrinters[i] = sPrinters[i].Trim();
                 }
-                ManagementScope ms = new ManagementScope(@"\root\cimv2");
-                ms.Connect();
+                ManagementScope scope = new ManagementScope(@"\root\cimv2");
+                scope.Connect();
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Printer");
                 string thermalPrinter = "";
                 foreach (ManagementObject printer in searcher.Get())
                 {
-                    bool flag = true;
+                    bool notFound = true;
                     for (int i = 0; i < sPrinters.Length; i++)
                     {
                         if ((printer["Name"].ToString().IndexOf(sPrinters[i], 0, StringComparison.CurrentCultureIgnoreCase) != -1) && (printer["WorkOffline"].ToString().ToLower().Equals("false")))
                         {
                             thermalPrinter = printer["Name"].ToString();
-                            flag = false;
+                            notFound = false;
                             break;
                         }
                     }
-                    if (flag == false)
+                    if (notFound == false)
                     {
                         break;
                     }
@@ -776,40 +771,34 @@ namespace ElriDor
 
             public static bool SendBytesToPrinter(string szPrinterName, IntPtr pBytes, int dwCount)
             {
-                int dwError = 0;
                 int dwWritten = 0;
-                IntPtr zero = new IntPtr(0);
-                DOCINFOA pDocName = new DOCINFOA();
-                bool flag = false;
-                pDocName.pDocName = "Action on printer";
-                pDocName.pDataType = "RAW";
-                if (OpenPrinter(szPrinterName.Normalize(), out zero, IntPtr.Zero))
+                IntPtr hPrinter;
+                DOCINFOA di = new DOCINFOA();
+                bool success = false;
+                di.pDocName = "Action on printer";
+                di.pDataType = "RAW";
+                if (OpenPrinter(szPrinterName.Normalize(), out hPrinter, IntPtr.Zero))
                 {
-                    if (StartDocPrinter(zero, 1, pDocName))
+                    if (StartDocPrinter(hPrinter, 1, di))
                     {
-                        if (StartPagePrinter(zero))
+                        if (StartPagePrinter(hPrinter))
                         {
-                            flag = WritePrinter(zero, pBytes, dwCount, out dwWritten);
-                            EndPagePrinter(zero);
+                            success = WritePrinter(hPrinter, pBytes, dwCount, out dwWritten);
+                            EndPagePrinter(hPrinter);
                         }
-                        EndDocPrinter(zero);
+                        EndDocPrinter(hPrinter);
                     }
-                    ClosePrinter(zero);
+                    ClosePrinter(hPrinter);
                 }
-                if (!flag)
-                {
-                    dwError = Marshal.GetLastWin32Error();
-                }
-                return flag;
+                return success;
             }
 
             public static bool SendStringToPrinter(string szPrinterName, string szString)
             {
-                IntPtr ptr;
-                int num = szString.Length;
-                ptr = Marshal.StringToCoTaskMemAnsi(szString);
-                SendBytesToPrinter(szPrinterName, ptr, num);
-                Marshal.FreeCoTaskMem(ptr);
+                int dwCount = szString.Length;
+                IntPtr pBytes = Marshal.StringToCoTaskMemAnsi(szString);
+                SendBytesToPrinter(szPrinterName, pBytes, dwCount);
+                Marshal.FreeCoTaskMem(pBytes);
                 return true;
             }
         }
@@ -887,25 +876,25 @@ namespace ElriDor
                 {
                     sPrinters[i] = sPrinters[i].Trim();
                 }
-                ManagementScope ms = new ManagementScope(@"\root\cimv2");
-                ms.Connect();
+                ManagementScope scope = new ManagementScope(@"\root\cimv2");
+                scope.Connect();
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Printer");
                 ManagementObjectCollection results = searcher.Get();
                 string thermalPrinter = "";
                 foreach (ManagementObject printer in results)
                 {
-                    bool flag = true;
+                    bool notFound = true;
                     for (int i = 0; i < sPrinters.Length; i++)
                     {
                         if ((printer["Name"].ToString().IndexOf(sPrinters[i], 0, StringComparison.CurrentCultureIgnoreCase) != -1) && (printer["WorkOffline"].ToString().ToLower().Equals("false")))
                         {
                             thermalPrinter = printer["Name"].ToString();
-                            flag = false;
+                            notFound = false;
                             break;
                         }
                     }
-                    if (flag == false)
+                    if (notFound == false)
                     {
                         break;
                     }
@@ -946,19 +935,19 @@ namespace ElriDor
         {
             try
             {
-                bool tempOffline = CheckIfOffline();
-                if (offlineFlag != tempOffline)
+                bool offline = CheckIfOffline();
+                if (offlineFlag != offline)
                 {
-                    offlineFlag = tempOffline;
-                    string _status = "";
-                    if (tempOffline)
-                        _status = "offline";
+                    offlineFlag = offline;
+                    string status = "";
+                    if (offline)
+                        status = "offline";
                     else
-                        _status = "online";
+                        status = "online";
                     Broadcast(JSONHelper.Serialize<LockClass>(new LockClass()
                     {
                         action = "Status",
-                        data = _status
+                        data = status
                     }));
                 }
             }
