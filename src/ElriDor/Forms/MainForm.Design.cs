@@ -86,7 +86,7 @@ namespace ElriDor{
 			this.menuStrip_Exit_Exit = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuStrip_Exit_Restart = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuStrip_Exit_Shutdown = new System.Windows.Forms.ToolStripMenuItem();
-			this.menuSettings_changeAccoutnBtn = new System.Windows.Forms.PictureBox();
+			this.menuSettings_changeAccountBtn = new System.Windows.Forms.PictureBox();
 			this.menuSettings_changePasswordBtn = new System.Windows.Forms.PictureBox();
 			this.menuSettings_StartupBtn = new System.Windows.Forms.PictureBox();
 			this.menuExit_exitBtn2 = new System.Windows.Forms.PictureBox();
@@ -124,7 +124,7 @@ namespace ElriDor{
 			this.menuPanel.SuspendLayout();
 			this.trayMenuStrip.SuspendLayout();
 			this.menuStrip.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.menuSettings_changeAccoutnBtn)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.menuSettings_changeAccountBtn)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.menuSettings_changePasswordBtn)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.menuSettings_StartupBtn)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.menuExit_exitBtn2)).BeginInit();
@@ -905,17 +905,17 @@ namespace ElriDor{
 			this.menuStrip_Exit_Shutdown.Text = "Shutdown";
 			this.menuStrip_Exit_Shutdown.Click += new System.EventHandler(this.menuStrip_Exit_Shutdown_Click);
 			// 
-			// menuSettings_changeAccoutnBtn
+			// menuSettings_changeAccountBtn
 			// 
-			this.menuSettings_changeAccoutnBtn.BackColor = System.Drawing.Color.Transparent;
-			this.menuSettings_changeAccoutnBtn.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.menuSettings_changeAccoutnBtn.Location = new System.Drawing.Point(218, 61);
-			this.menuSettings_changeAccoutnBtn.Name = "menuSettings_changeAccoutnBtn";
-			this.menuSettings_changeAccoutnBtn.Size = new System.Drawing.Size(125, 17);
-			this.menuSettings_changeAccoutnBtn.TabIndex = 29;
-			this.menuSettings_changeAccoutnBtn.TabStop = false;
-			this.menuSettings_changeAccoutnBtn.Visible = false;
-			this.menuSettings_changeAccoutnBtn.Click += new System.EventHandler(this.menuSettings_changeAccoutnBtn_Click);
+			this.menuSettings_changeAccountBtn.BackColor = System.Drawing.Color.Transparent;
+			this.menuSettings_changeAccountBtn.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.menuSettings_changeAccountBtn.Location = new System.Drawing.Point(218, 61);
+			this.menuSettings_changeAccountBtn.Name = "menuSettings_changeAccountBtn";
+			this.menuSettings_changeAccountBtn.Size = new System.Drawing.Size(125, 17);
+			this.menuSettings_changeAccountBtn.TabIndex = 29;
+			this.menuSettings_changeAccountBtn.TabStop = false;
+			this.menuSettings_changeAccountBtn.Visible = false;
+			this.menuSettings_changeAccountBtn.Click += new System.EventHandler(this.menuSettings_changeAccountBtn_Click);
 			// 
 			// menuSettings_changePasswordBtn
 			// 
@@ -1010,7 +1010,7 @@ namespace ElriDor{
 			this.Controls.Add(this.menuSettings_secondPanel_03);
 			this.Controls.Add(this.menuSettings_secondPanel_01A);
 			this.Controls.Add(this.menuSettings_secondPanel_Default);
-			this.Controls.Add(this.menuSettings_changeAccoutnBtn);
+			this.Controls.Add(this.menuSettings_changeAccountBtn);
 			this.Controls.Add(this.menuExit_shutdownBtn);
 			this.Controls.Add(this.menuExit_rebootBtn);
 			this.Controls.Add(this.menuExit_exitBtn2);
@@ -1069,7 +1069,7 @@ namespace ElriDor{
 			this.trayMenuStrip.ResumeLayout(false);
 			this.menuStrip.ResumeLayout(false);
 			this.menuStrip.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.menuSettings_changeAccoutnBtn)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.menuSettings_changeAccountBtn)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.menuSettings_changePasswordBtn)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.menuSettings_StartupBtn)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.menuExit_exitBtn2)).EndInit();
@@ -1159,7 +1159,7 @@ namespace ElriDor{
 		private System.Windows.Forms.ToolStripMenuItem menuStrip_Exit_Exit;
 		private System.Windows.Forms.ToolStripMenuItem menuStrip_Exit_Restart;
 		private System.Windows.Forms.ToolStripMenuItem menuStrip_Exit_Shutdown;
-		private System.Windows.Forms.PictureBox menuSettings_changeAccoutnBtn;
+		private System.Windows.Forms.PictureBox menuSettings_changeAccountBtn;
 		private System.Windows.Forms.PictureBox menuSettings_changePasswordBtn;
 		private System.Windows.Forms.PictureBox menuSettings_StartupBtn;
 		private System.Windows.Forms.PictureBox menuExit_exitBtn2;

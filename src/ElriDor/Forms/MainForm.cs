@@ -47,9 +47,9 @@ namespace ElriDor{
 			UpdateStyles();
 			UpdateLock();
 			
-			dosis = CargoPrivateFontCollection("Dosis-Book");
-			myriad = CargoPrivateFontCollection("MyriadPro-Regular");
-			opensans = CargoPrivateFontCollection("OpenSans-Light");
+			dosis = LoadPrivateFontCollection("Dosis-Book");
+			myriad = LoadPrivateFontCollection("MyriadPro-Regular");
+			opensans = LoadPrivateFontCollection("OpenSans-Light");
 
 			SetStyle();
 			watchTxt.Text = DateTime.Now.ToString("hh:mm tt");
@@ -62,7 +62,7 @@ namespace ElriDor{
 			Hide();
 		}
 		
-		private FontFamily CargoPrivateFontCollection(string fontName){
+		private FontFamily LoadPrivateFontCollection(string fontName){
 			byte[] fontByteArray = ElriDor.Properties.Resources.Dosis_Book;
 			int fontLength = ElriDor.Properties.Resources.Dosis_Book.Length;
 
@@ -116,7 +116,7 @@ namespace ElriDor{
 				menuHome_homePanel_accountTxt.ForeColor = _gray;
 				menuHome_homePanel_ipTxt.ForeColor = _gray;
 
-				FontFamily ff = CargoPrivateFontCollection("MyriadPro-Regular");
+				FontFamily ff = LoadPrivateFontCollection("MyriadPro-Regular");
 
 				menuHome_homePanel_companyTxt.Font = new Font(ff, 16, FontStyle.Regular);
 				menuHome_homePanel_locationName.Font = new Font(ff, 18, FontStyle.Regular);
@@ -239,7 +239,7 @@ namespace ElriDor{
 			menuUnlock_passwordTxt.Text = "";
 
 			//Menu 2
-			menuSettings_changeAccoutnBtn.Visible = false;
+			menuSettings_changeAccountBtn.Visible = false;
 			menuSettings_changePasswordBtn.Visible = false;
 			menuSettings_StartupBtn.Visible = false;
 
@@ -319,11 +319,11 @@ namespace ElriDor{
 							menuPanel.BackgroundImage = ElriDor.Properties.Resources.Menu1_Settings;
 						}
 					
-						menuSettings_changeAccoutnBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Account_Black;
+						menuSettings_changeAccountBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Account_Black;
 						menuSettings_changePasswordBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Password_Black;
 						menuSettings_StartupBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Startup_Black;
 					
-						menuSettings_changeAccoutnBtn.Visible = true;
+						menuSettings_changeAccountBtn.Visible = true;
 						menuSettings_changePasswordBtn.Visible = true;
 						menuSettings_StartupBtn.Visible = true;
 
@@ -479,7 +479,7 @@ namespace ElriDor{
 			Program.head.CurrentPage = 2;
 		}
 
-		private void menuSettings_changeAccoutnBtn_Click(object sender, EventArgs e){
+		private void menuSettings_changeAccountBtn_Click(object sender, EventArgs e){
 			//Reset Menu
 			menuSettings_secondPanel_01A_passwordTxt.Text = "";
 			menuSettings_secondPanel_01A_userTxt.Text = "";
@@ -487,7 +487,7 @@ namespace ElriDor{
 			menuSettings_secondPanel_01B_locationsBox.Items.Clear();
 
 			//Menu Account
-			menuSettings_changeAccoutnBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Account_Blue;
+			menuSettings_changeAccountBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Account_Blue;
 			menuSettings_changePasswordBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Password_Black;
 			menuSettings_StartupBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Startup_Black;
 
@@ -506,7 +506,7 @@ namespace ElriDor{
 			menuSettings_secondPanel_02_oldTxt.Text = "";
 
 			//Menu Password
-			menuSettings_changeAccoutnBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Account_Black;
+			menuSettings_changeAccountBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Account_Black;
 			menuSettings_changePasswordBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Password_Blue;
 			menuSettings_StartupBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Startup_Black;
 
@@ -546,7 +546,7 @@ namespace ElriDor{
 			}
 
 			//Menu Startup
-			menuSettings_changeAccoutnBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Account_Black;
+			menuSettings_changeAccountBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Account_Black;
 			menuSettings_changePasswordBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Password_Black;
 			menuSettings_StartupBtn.Image = ElriDor.Properties.Resources.Settings_Menu_Startup_Blue;
 
@@ -913,7 +913,7 @@ namespace ElriDor{
 
 		private void menuStrip_Settings_Account_Click(object sender, EventArgs e){
 			Program.head.CurrentPage = 2;
-			menuSettings_changeAccoutnBtn_Click(sender, e);
+			menuSettings_changeAccountBtn_Click(sender, e);
 		}
 
 		private void menuStrip_Settings_Password_Click(object sender, EventArgs e){
