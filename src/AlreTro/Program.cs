@@ -35,18 +35,18 @@ namespace AlreTro
             bool administrativeMode = IsUserAdministrator();
             bool registerOCX = false;
             string ocxPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\MTUSBHIDSwipe.ocx";
-            string regsrv32Cmd = "";
+            string regsvr32Cmd = "";
 
             try
             {
                 switch (args[0])
                 {
                     case "install":
-                        regsrv32Cmd = "/C Regsvr32 /s \"" + ocxPath + "\"";
+                        regsvr32Cmd = "/C Regsvr32 /s \"" + ocxPath + "\"";
                         registerOCX = true;
                         break;
                     case "uninstall":
-                        regsrv32Cmd = "/C Regsvr32 /u /s \"" + ocxPath + "\"";
+                        regsvr32Cmd = "/C Regsvr32 /u /s \"" + ocxPath + "\"";
                         registerOCX = true;
                         break;
                 }
@@ -69,7 +69,7 @@ namespace AlreTro
 
                         processInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         processInfo.FileName = "cmd.exe";
-                        processInfo.Arguments = regsrv32Cmd;
+                        processInfo.Arguments = regsvr32Cmd;
 
                         process.StartInfo = processInfo;
                         process.Start();
