@@ -4,7 +4,7 @@ using ElriDor;
 using Xunit;
 
 namespace NewPOSMaster.Tests{
-	//J7, against the back office stand-in (stubs/backoffice) at settings.ini's api
+	//The change of account, against the back office stand-in (stubs/backoffice) at settings.ini's api
 	[Collection("ElriDor")]
 	public class ElriDorAccountTests{
 		static void LogIn(string account, string user, string password, bool wait = true){

@@ -7,7 +7,7 @@ using ElriDor;
 using Xunit;
 
 namespace NewPOSMaster.Tests{
-	//J18, J19: the swiper and the pad stand-ins read the files that the fixture names in MAGTEK_SWIPE_FILE and SIGPLUS_POINTS_FILE
+	//The card swiper and the signature pad: their stand-ins read the files that the fixture names in MAGTEK_SWIPE_FILE and SIGPLUS_POINTS_FILE
 	[Collection("ElriDor")]
 	public class ElriDorDeviceTests{
 		const string track1 = "%B4111111111111111^DOE/JOHN^2512101?";

@@ -8,7 +8,7 @@ using ElriDor;
 using Xunit;
 
 namespace NewPOSMaster.Tests{
-	//J14-J17, against CUPS as .ci/run sets it up: the queues Thermal (the thermal printer's stand-in,
+	//Printers, receipt, cash drawer and the offline window, against CUPS as .ci/run sets it up: the queues Thermal (the thermal printer's stand-in,
 	//stubs/printer/thermal.py, writing to THERMAL_PRINTER_FILE) and Office
 	[Collection("ElriDor")]
 	public class ElriDorPrintingTests{

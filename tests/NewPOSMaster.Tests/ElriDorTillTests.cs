@@ -17,7 +17,6 @@ namespace NewPOSMaster.Tests{
 			Window.WaitFor(() => Array.TrueForAll(lines, line => (log += ElriDorFixture.TakeStubsLog()).Contains(line + "\n")));
 		}
 
-		//J5
 		[Fact]
 		public void TheLockButtonLocksAndThePasswordUnlocksForEveryClientAndTheTaskbar(){
 			using(PosClient pos = new PosClient(), other = new PosClient()){
@@ -90,7 +89,6 @@ namespace NewPOSMaster.Tests{
 			}
 		}
 
-		//J6
 		[Fact]
 		public void FrontStoreBackOfficeAndLabelMakerOpenInChrome(){
 			string front = ElriDorFixture.Setting("frontUrl");
@@ -112,7 +110,6 @@ namespace NewPOSMaster.Tests{
 			}
 		}
 
-		//J8
 		[Fact]
 		public void ThePasswordChangesWithTheOldOne(){
 			Window.Click("menuStrip_Settings_Password");
@@ -142,7 +139,6 @@ namespace NewPOSMaster.Tests{
 			Window.Click("menuSettings_secondPanel_02_changeBtn", wait);
 		}
 
-		//J9
 		[Fact]
 		public void StartupSettingsSetTheRunValueAndAutolock(){
 			const string run = @"Software\Microsoft\Windows\CurrentVersion\Run";
@@ -172,7 +168,6 @@ namespace NewPOSMaster.Tests{
 			Assert.Equal("0", ElriDorFixture.Setting("autolock"));
 		}
 
-		//J10
 		[Fact]
 		public void DesktopAndUserPicturesComeFromTheChosenFile(){
 			string picture = Path.Combine(Programs.Folder, "picture.png");
@@ -192,7 +187,6 @@ namespace NewPOSMaster.Tests{
 			Window.WaitFor(() => File.Exists(Path.Combine(accountPictures, "user.png")) && File.ReadAllText(Path.Combine(accountPictures, "user.png")) == "picture");
 		}
 
-		//J11
 		[Fact]
 		public void RebootShutdownAndKillEndTheTill(){
 			ElriDorFixture.TakeStubsLog();
@@ -225,7 +219,6 @@ namespace NewPOSMaster.Tests{
 			Assert.Equal(message, Window.TakeMessage());
 		}
 
-		//J12
 		[Fact]
 		public void DateTimePrintersAndNetworkOpenTheirPanelsOnlyUnlocked(){
 			ElriDorFixture.TakeStubsLog();
@@ -251,7 +244,6 @@ namespace NewPOSMaster.Tests{
 			}
 		}
 
-		//J13
 		[Fact]
 		public void TheSessionCountsClientsKeepsThemAliveAndWritesTheSettings(){
 			using(PosClient pos = new PosClient()){
@@ -288,7 +280,6 @@ namespace NewPOSMaster.Tests{
 			}
 		}
 
-		//J20
 		[Fact]
 		public void ShowDesktopAndHideChromeMinimizeAllWindows(){
 			ElriDorFixture.TakeStubsLog();
