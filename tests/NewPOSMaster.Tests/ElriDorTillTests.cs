@@ -287,9 +287,10 @@ namespace NewPOSMaster.Tests{
 				pos.Send("HIDE_CHROME");
 				WaitForStubs("Shell32 MinimizeAll");
 
-				//Shell.Application has no ProgID under Mono: the server logs the error and starts again
+				//Shell.Application has no ProgID under Mono: the server logs the error, stops and starts again
 				pos.Send("SHOW_DESKTOP");
 			}
+			Window.WaitFor(() => !ElriDorFixture.Listening(Program.head.port));
 			//Its watchdog starts it again once nothing listens on the port: Mono counts the connections it closed, which wait a minute, among the listeners
 			Window.WaitFor(() => ElriDorFixture.Listening(Program.head.port) && Answers(), 120);
 		}
